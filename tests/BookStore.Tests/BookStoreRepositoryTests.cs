@@ -1,7 +1,13 @@
 using System;
+using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Migrations.Infrastructure;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Xml.Linq;
 using BookStore.Implementation;
+using BookStore.Infrastructure;
+using BookStore.Migrations;
 using BookStore.Model;
 using Xunit;
 
@@ -72,6 +78,19 @@ namespace BookStore.Tests
             Assert.Equal(name, repository.FindPublisher(book.Publisher.PublisherId).PublisherName);
             Assert.Contains(repository.FindAllPublishers(), p => p.PublisherName == name);
             Assert.Contains(name, repository.findAllPublishersByName());
+        }
+
+        [Fact]
+        public void DropTargetIsTheCurrentModel()
+        {
+            var target = Convert.FromBase64String(((IMigrationMetadata)new drop()).Target);
+            var stored = XDocument.Load(new GZipStream(new MemoryStream(target), CompressionMode.Decompress));
+            var current = new XDocument();
+            using (var writer = current.CreateWriter())
+            {
+                EdmxWriter.WriteEdmx(new BookStoreDbContext(), writer);
+            }
+            Assert.True(XNode.DeepEquals(stored.Root, current.Root));
         }
     }
 }
