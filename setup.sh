@@ -7,8 +7,12 @@ if ! command -v mono >/dev/null || ! command -v mysqld_safe >/dev/null; then
 fi
 if ! mariadb -e 'select 1' >/dev/null 2>&1; then
     mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
-    setsid mysqld_safe --old-mode=NO_NULL_COLLATION_IDS >/tmp/mariadb.log 2>&1 </dev/null &
-    for i in $(seq 60); do mariadb -e 'select 1' >/dev/null 2>&1 && break; sleep 1; done
+    for i in $(seq 60); do
+        if ! pgrep mysqld_safe >/dev/null; then
+            setsid mysqld_safe --old-mode=NO_NULL_COLLATION_IDS >/tmp/mariadb.log 2>&1 </dev/null &
+        fi
+        sleep 1; mariadb -e 'select 1' >/dev/null 2>&1 && break
+    done
 fi
 if ! mariadb -e 'use bookstore' 2>/dev/null; then
     mariadb -e "create database bookstore;
