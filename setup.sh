@@ -5,15 +5,14 @@ cd "$(dirname "$0")"
 if ! command -v mono >/dev/null || ! command -v mysqld_safe >/dev/null; then
     apt-get update && apt-get install -y mono-complete mariadb-server
 fi
-if ! mariadb -e 'select 1' >/dev/null 2>&1; then
-    mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
-    for i in $(seq 60); do
-        if ! pgrep mysqld_safe >/dev/null; then
-            setsid mysqld_safe --old-mode=NO_NULL_COLLATION_IDS >/tmp/mariadb.log 2>&1 </dev/null &
-        fi
-        sleep 1; mariadb -e 'select 1' >/dev/null 2>&1 && break
-    done
-fi
+mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
+for i in $(seq 60); do
+    mariadb -e 'select 1' >/dev/null 2>&1 && break
+    if ! pgrep mysqld_safe >/dev/null; then
+        setsid mysqld_safe --old-mode=NO_NULL_COLLATION_IDS >/tmp/mariadb.log 2>&1 </dev/null &
+    fi
+    sleep 1
+done
 if ! mariadb -e 'use bookstore' 2>/dev/null; then
     mariadb -e "create database bookstore;
         create user if not exists bookstore@localhost identified by 'bookstore';
